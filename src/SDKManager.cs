@@ -27,8 +27,7 @@ public partial class SDKManager : MonoBehaviour {
     {
         if (instance == null)
         {
-            // Created lazily on first call; this is the only place in the class that assigns
-            // instance.
+            // Created lazily when no scene's SDKManager has woken; Awake assigns instance too.
             instance = new SDKManager();
         }
         return instance;
@@ -56,6 +55,7 @@ public partial class SDKManager : MonoBehaviour {
         // The onAd* and onShowMsg handlers have no C# callers. They are reached by messages sent
         // to a GameObject by name, as UnitySendMessage does, so this exact name must stay.
         gameObject.name = "SDKManager";
+        instance = this;
         // Keeps the object across scene loads so the repeating banner timer and the message
         // handlers survive level changes.
         DontDestroyOnLoad(gameObject);
@@ -367,6 +367,10 @@ public partial class SDKManager : MonoBehaviour {
     }
     public bool isRewardHide(int param)
     {
+        if (Hide)
+        {
+            return false;
+        }
         using (AndroidJavaClass currentActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
             AndroidJavaObject playerActivityContext = currentActivity.GetStatic<AndroidJavaObject>("currentActivity");

@@ -76,6 +76,7 @@ public class SDKManagerTests
         Assert.False(manager.InterstitialAdHide2("a", 1));
         Assert.False(manager.isNativeInterstitialAdHide(1));
         Assert.False(manager.isNativeInterstitialAdHide2("a", 1));
+        Assert.False(manager.isRewardHide(1));
         Assert.Equal("", manager.GetChanel());
         Assert.Empty(AndroidJavaObject.Calls);
     }
@@ -94,6 +95,17 @@ public class SDKManagerTests
         manager.AdShowRequest_Unity(1);
 
         Assert.Equal(new[] { "UShowBanner()", "UShowInterstitialAd(1)", "UShowReward(4)", "UShowFullScreenVideo(4)", "UShowNativeBanner()" }, AndroidJavaObject.Calls.Select(c => c.call));
+    }
+
+    [Fact]
+    public void GetInstance_ReturnsTheScenesManagerWithItsSettings()
+    {
+        SDKManager manager = Scene("oppo");
+        manager.isNativeBanner = true;
+        AndroidJavaObject.Calls.Clear();
+        SDKManager.GetInstance().AdShowRequest_Unity(1);
+
+        Assert.Equal("UShowNativeBanner()", Assert.Single(AndroidJavaObject.Calls).call);
     }
 
     [Theory]
