@@ -68,8 +68,9 @@ namespace UnityEngine
 
         private static void Record(string methodName, object[] args)
         {
-            Calls.Add((Time.time, Format(methodName, args)));
-            Console.WriteLine($"[{Time.time:F2}] {Format(methodName, args)}");
+            string call = Format(methodName, args);
+            Calls.Add((Time.time, call));
+            Console.WriteLine($"[{Time.time:F2}] {call}");
         }
     }
 }
