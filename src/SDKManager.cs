@@ -27,8 +27,9 @@ public partial class SDKManager : MonoBehaviour {
     {
         if (instance == null)
         {
-            // Created lazily when no scene's SDKManager has woken; Awake assigns instance too.
-            instance = new SDKManager();
+            // Created lazily on a GameObject of its own when no scene's SDKManager has woken; Awake
+            // assigns instance too.
+            instance = new GameObject("SDKManager").AddComponent<SDKManager>();
         }
         return instance;
     }

@@ -8,7 +8,7 @@ public class SimpleRotate : MonoBehaviour
     public float time = 2;
     public float angle = 360;
     public LeanTweenType easeType = LeanTweenType.easeOutElastic;
-    public LeanTweenType LoopType = LeanTweenType.easeOutElastic;
+    public LeanTweenType LoopType = LeanTweenType.once;
     // Use this for initialization
     void OnEnable()
     {

@@ -5,4 +5,5 @@ public enum LeanTweenType
     easeOutElastic,
     clamp,
     pingPong,
+    once,
 }

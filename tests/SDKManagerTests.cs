@@ -106,6 +106,11 @@ public class SDKManagerTests
         SDKManager.GetInstance().AdShowRequest_Unity(1);
 
         Assert.Equal("UShowNativeBanner()", Assert.Single(AndroidJavaObject.Calls).call);
+
+        // With no manager in the scene, it makes one that lives on a GameObject.
+        Player.Reset();
+        typeof(SDKManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Assert.Same(SDKManager.GetInstance(), GameObject.Find("SDKManager").GetComponent<SDKManager>());
     }
 
     [Theory]
