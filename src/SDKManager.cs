@@ -234,7 +234,7 @@ public partial class SDKManager : MonoBehaviour {
 
         ShowAdvertising(showAdvertising, EventTypeCode._eventCodeIndex);
 
-        AdShowRequest_Unity(1);
+        AdShowRequest_Unity((ushort)SDKManager.AdShowType.BANNER);
         
         debugLog("开始游戏弹出插屏");
 
@@ -254,12 +254,12 @@ public partial class SDKManager : MonoBehaviour {
     {
         // Interstitial (Type 2) with ID 1. The channel remap applies only to ID 2, so this is
         // never turned into a video.
-        AdShowRequest_Unity(2, 1);
+        AdShowRequest_Unity((ushort)SDKManager.AdShowType.INTERSTITIAL, 1);
     }
 
     private void ShowAdvertisingBannerTen()
     {
-        AdShowRequest_Unity(1);
+        AdShowRequest_Unity((ushort)SDKManager.AdShowType.BANNER);
 
     }
 
@@ -650,7 +650,7 @@ public partial class SDKManager : MonoBehaviour {
                 {
                     if (ID == 2)
                     {
-                        Type = 4;
+                        Type = (ushort)SDKManager.AdShowType.FULLSCREEN_VIDEO;
                     }
                 }
 
